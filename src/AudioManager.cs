@@ -5,6 +5,11 @@ public class AudioManager : MonoBehaviour
 {
     public static AudioManager instance;
 
+    void Awake()
+    {
+        instance = this;
+    }
+
     /// <summary>
     /// Expects at least four AudioSource components on this object; source must be 0 to 3.
     /// </summary>

@@ -4,13 +4,17 @@ public class HeightCalculation : MonoBehaviour
 {
     public static HeightCalculation instance;
 
+    void Awake()
+    {
+        instance = this;
+    }
+
     public float GetY()
     {
         Collider myCollider = this.GetComponent<Collider>();
         Bounds bounds = myCollider.bounds;
         float topY = bounds.max.y;
 
-        // Adds half the collider's world-space top to the object's own height.
-        return this.transform.position.y + 0.5f * topY;
+        return topY;
     }
 }

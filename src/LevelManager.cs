@@ -5,6 +5,13 @@ public class LevelManager : MonoBehaviour
 {
     public static LevelManager instance;
 
+    void Awake()
+    {
+        instance = this;
+        PlayerPrefs.SetInt("Pass", 0);
+        PlayerPrefs.SetInt("GameOver", 0);
+    }
+
     public int GetLevel() => SceneManager.GetActiveScene().buildIndex;
     /// <summary>
     /// Weights and counts are stored as ints in PlayerPrefs, so they persist across scenes and
@@ -28,6 +35,8 @@ public class LevelManager : MonoBehaviour
 
     public void RemoveSound(float x)
     {
+        PlayerPrefs.SetInt("Weight" + (int) x, PlayerPrefs.GetInt("Weight" + (int) x) - 1);
+        PlayerPrefs.SetInt("TotalSoundsPicked", PlayerPrefs.GetInt("TotalSoundsPicked") - 1);
     }
 
     public void DecreaseLives(float x)

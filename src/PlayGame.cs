@@ -5,9 +5,8 @@ public class PlayGame : MonoBehaviour
 {
     public void PressMe()
     {
-        // Build index 5 is treated as the last level here; game over there returns to the Splash
-        // scene.
-        if(LevelManager.instance.GetLevel() == 5 && LevelManager.instance.GetGameOver())
+        // Build index 5 is the last level; passing it returns to the Splash scene.
+        if(LevelManager.instance.GetLevel() == 5 && LevelManager.instance.GetPass())
         {
             PlayerPrefs.SetInt("Life", 3);
             SceneManager.LoadScene("Splash");

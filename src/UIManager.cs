@@ -7,6 +7,11 @@ public class UIManager : MonoBehaviour
 {
     public static UIManager instance;
 
+    void Awake()
+    {
+        instance = this;
+    }
+
     public void SetStartTimer()
     {
         FindObjectOfType<throwScript>().StartTimer();
@@ -15,6 +20,7 @@ public class UIManager : MonoBehaviour
     public void EnableHurt()
     {
         // Relies on child index 6 of the DestroyUI-tagged object being the hurt screen.
+        GameObject.FindWithTag("DestroyUI").transform.GetChild(6).gameObject.SetActive(true);
         Animator anim = GameObject.FindWithTag("DestroyUI").transform.GetChild(6).gameObject.GetComponent<Animator>();
         anim.enabled = true;
         anim.SetTrigger("Hurt");
@@ -36,6 +42,7 @@ public class UIManager : MonoBehaviour
         PlayerPrefs.SetInt("Weight1", 5 + PlayerPrefs.GetInt("Weight1"));
         PlayerPrefs.SetInt("Weight2", 5 + PlayerPrefs.GetInt("Weight2"));
         PlayerPrefs.SetInt("TotalSoundsPicked", 5 + PlayerPrefs.GetInt("TotalSoundsPicked"));
+        PlayerPrefs.SetInt("Pass", 1);
 
         // Child 7 must be activated before its Animator receives triggers.
         GameObject.FindWithTag("DestroyUI").transform.GetChild(7).gameObject.SetActive(true);
@@ -60,14 +67,18 @@ public class UIManager : MonoBehaviour
             anim.SetTrigger("GameOver");
             // Lives are refilled to 3 here, so the next attempt starts full.
             PlayerPrefs.SetInt("Life", 3);
+            PlayerPrefs.SetInt("GameOver", 1);
         }
     }
 
     public void EnableDoor()
     {
+        GameObject.FindWithTag("DestroyUI").transform.GetChild(9).gameObject.SetActive(true);
     }
 
     public void EnableCoolIndicator()
     {
+        GameObject.FindWithTag("DestroyUI").transform.GetChild(10).gameObject.SetActive(true);
+        GameObject.FindWithTag("DestroyUI").transform.GetChild(10).gameObject.GetComponent<Animator>().SetTrigger("Cool");
     }
 }

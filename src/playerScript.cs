@@ -18,4 +18,26 @@ public class playerScript : MonoBehaviour
     public float lookSpeed;
     public float lookXLimit;
     public bool canMove;
+
+    Vector3 respawn;
+
+    void Start()
+    {
+        respawn = transform.position;
+    }
+
+    public void Shake()
+    {
+        playerCamera.GetComponent<Animator>().SetTrigger("Shake");
+    }
+
+    public void SetRespawn()
+    {
+        transform.position = respawn;
+    }
+
+    public void Reset()
+    {
+        canMove = true;
+    }
 }

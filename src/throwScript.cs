@@ -19,4 +19,25 @@ public class throwScript : MonoBehaviour
     public float throwUpwardForce;
 
     public float dTime = 2.5f;
+
+    public float lastThrow;
+    public int copy_totalThrows;
+
+    public void StartTimer()
+    {
+        copy_totalThrows = totalThrows;
+        lastThrow = Time.time;
+    }
+
+    void Update()
+    {
+        if(Input.GetKeyDown(throwKey) && totalThrows > 0 && Time.time - lastThrow >= throwCooldown)
+        {
+            GameObject projectile = Instantiate(objectToThrow, attackPoint.position, cam.rotation);
+            projectile.GetComponent<Rigidbody>().AddForce(cam.forward * throwForce + transform.up * throwUpwardForce, ForceMode.Impulse);
+            totalThrows--;
+            lastThrow = Time.time;
+            UIManager.instance.EnableCoolIndicator();
+        }
+    }
 }
