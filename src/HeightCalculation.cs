@@ -11,10 +11,6 @@ public class HeightCalculation : MonoBehaviour
 
     public float GetY()
     {
-        Collider myCollider = this.GetComponent<Collider>();
-        Bounds bounds = myCollider.bounds;
-        float topY = bounds.max.y;
-
-        return topY;
+        return GetComponent<Collider>().bounds.max.y;
     }
 }
