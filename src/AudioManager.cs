@@ -13,7 +13,7 @@ public class AudioManager : MonoBehaviour
     /// <summary>
     /// Expects at least four AudioSource components on this object; source must be 0 to 3.
     /// </summary>
-    public void PlayAudioAtChannel(string clips, int source)
+    public void PlayAudioAtChannel(string clipName, int source)
     {
         AudioSource[] sound_channel = new AudioSource[4];
         for(int i = 0; i < 4; i++)
@@ -23,15 +23,15 @@ public class AudioManager : MonoBehaviour
         if(sound_channel[source].isPlaying)
             sound_channel[source].Stop();
         // Clips are loaded by name from a Resources/Sound folder.
-        sound_channel[source].clip = Resources.Load<AudioClip>("Sound/" + clips);
+        sound_channel[source].clip = Resources.Load<AudioClip>("Sound/" + clipName);
         sound_channel[source].Play();
     }
 
-    public void PlayAudioAtIndividualChannel(string clips, AudioSource channel)
+    public void PlayAudioAtIndividualChannel(string clipName, AudioSource channel)
     {
         if(channel.isPlaying)
             channel.Stop();
-        channel.clip = Resources.Load<AudioClip>("Sound/" + clips);
+        channel.clip = Resources.Load<AudioClip>("Sound/" + clipName);
         channel.Play();
     }
 
